@@ -453,6 +453,7 @@ public class MainMenuUI : MonoBehaviour
         soundFxOnText = (Texture)Resources.Load("soundOff 1", typeof(Texture));
         soundFxOffText = (Texture)Resources.Load("soundOn 1", typeof(Texture));
         texTryme = (Texture)Resources.Load("texTryme", typeof(Texture));
+        texShare = (Texture)Resources.Load("texShare", typeof(Texture));
         texQuit = (Texture)Resources.Load("quit", typeof(Texture));
         texTitle = (Texture)Resources.Load("TexTitle", typeof(Texture));
     }
