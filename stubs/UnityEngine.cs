@@ -124,7 +124,8 @@ namespace UnityEngine
         private static bool Press(Rect position, string content, GUIStyle style)
         {
             Console.WriteLine("button style " + Array.IndexOf(skin.customStyles, style) + " " + content + " at " + position);
-            if (Input.click is not var (x, y)) return false;
+            if (Input.click == null) return false;
+            (float x, float y) = Input.click.Value;
             if (x < position.x || x >= position.x + position.width || y < position.y || y >= position.y + position.height) return false;
             Input.click = null;
             return true;
