@@ -33,7 +33,9 @@ public class Engine
         GoogleAnalyticsV3.instance = new GoogleAnalyticsV3();
         GUIStyle[] styles = new GUIStyle[23];
         for (int i = 0; i < styles.Length; i++) styles[i] = new GUIStyle();
+        Screen.constructing = true;
         menu = new MainMenuUI();
+        Screen.constructing = false;
         menu.texblackpaperleft = new Texture { name = "texblackpaperleft" };
         menu.gamequittext = new Texture { name = "gamequittext" };
         menu.LevelDialogue = new Texture { name = "LevelDialogue" };

@@ -83,7 +83,7 @@ public class MainMenuUI : MonoBehaviour
     /// A square whose side is 0.256 of the screen height, anchored bottom-left. At 720 high, the
     /// side is 184.32 and y is 535.68.
     /// </summary>
-    private Rect rectTryMe = new Rect(0, Screen.height - Screen.height * 0.256f, Screen.height * 0.256f, Screen.height * 0.256f);
+    private Rect rectTryMe;
     private bool istexTryMe = true;
     private Texture texTitle;
     private int level1;
@@ -100,17 +100,14 @@ public class MainMenuUI : MonoBehaviour
     public bool leaderboard;
     
     /// <summary>
-    /// SW and SH are captured once at construction. Rects built from them keep that size, while
-    /// rects built from Screen.width and Screen.height read it every frame.
+    /// SW and SH are captured once here, as the screen may not be read at construction. Rects built
+    /// from them keep that size, while rects built from Screen.width and Screen.height read it every frame.
     /// </summary>
-    public MainMenuUI()
+    public virtual void  Awake ()
     {
         SW =  Screen.width;
         SH =  Screen.height;
-    }
-    
-    public virtual void  Awake ()
-    {
+        rectTryMe = new Rect(0, Screen.height - Screen.height * 0.256f, Screen.height * 0.256f, Screen.height * 0.256f);
         // Finds only AudioSources active at Awake, and the array is not refreshed later.
         allAudioSources = GameObject.FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
     }

@@ -88,8 +88,24 @@ namespace UnityEngine
 
     public class Screen
     {
-        public static int width = 1280;
-        public static int height = 720;
+        /// <summary>Set by the engine while it constructs a script: the engine forbids reading the screen there.</summary>
+        public static bool constructing;
+
+        public static int width
+        {
+            get { return Size(1280); }
+        }
+
+        public static int height
+        {
+            get { return Size(720); }
+        }
+
+        private static int Size(int size)
+        {
+            if (constructing) throw new InvalidOperationException("the screen is not to be read from a script's constructor or field initializer; read it in Awake or Start");
+            return size;
+        }
     }
 
     public class GUIStyle
