@@ -193,10 +193,8 @@ public class MainMenuUI : MonoBehaviour
         arrowButtonHeight = (int)(helpImageHeight / 1.5f);
         arrowButtonX = 0;
         arrowButtonY = helpImageY + helpImageHeight / 2 - arrowButtonHeight / 2;
-        // This runs after the saved Sound Status is read and does not consult it. Until a sound
-        // button is pressed, this static flag is true whatever Sound Status holds. Because it is
-        // static, the value outlives this scene's instance.
-        isSoundOff = true;
+        // Follows the saved Sound Status. Because it is static, the value outlives this scene's instance.
+        isSoundOff = PlayerPrefs.GetString("Sound Status") == "False";
     }
     
     public virtual void  Update ()

@@ -40,8 +40,10 @@ public class MainMenuTests
         Open("Sound Status=maybe\n");
         Assert.Contains("In Main Menu Scene\nanalytics session start\nanalytics screen Main Menu\n", screen.ToString());
         Assert.Contains("Sound Status=True", File.ReadAllText("PlayerPrefs.txt"));
+        Assert.False(MainMenuUI.isSoundOff);
         Open("Sound Status=False\n");
         Assert.Equal("False", PlayerPrefs.GetString("Sound Status"));
+        Assert.True(MainMenuUI.isSoundOff);
     }
 
     [Fact]
