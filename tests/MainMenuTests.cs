@@ -117,7 +117,7 @@ public class MainMenuTests
         string moreApps = Frame(engine, "click 900 560");
         Assert.Contains("open url https://play.google.com/store/apps/developer", moreApps);
         Assert.Contains("analytics event Main Menu/more apps 1\n", moreApps);
-        Assert.Contains("open url http://www.facebook.com/sharer.php", Frame(engine, "click 900 490"));
+        Assert.Contains("open url http://www.facebook.com/sharer.php?u=http%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dcom.example.sniper.kill.brothers\n", Frame(engine, "click 900 490"));
     }
 
     [Fact]
