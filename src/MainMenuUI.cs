@@ -269,8 +269,7 @@ public class MainMenuUI : MonoBehaviour
                 }
                 // While music is on, the button shows the "off" texture. Pressing it stores
                 // "False" and activates musicOff; the other branch reverses both.
-                string getMusicActiveStatus6 = PlayerPrefs.GetString("Music On");
-                if (getMusicActiveStatus6 == "True")
+                if (PlayerPrefs.GetString("Music On") == "True")
                 {
                     if (GUI.Button(new Rect(SW * 0.4f, SH * 0.85f, SW * 0.05f, SH * 0.05f), musicOffText, mySkin.customStyles[0]))
                     {
@@ -286,8 +285,7 @@ public class MainMenuUI : MonoBehaviour
                         musicOff.SetActive(false);
                     }
                 }
-                string getSoundFxStatus6 = PlayerPrefs.GetString("Sound Status");
-                if (getSoundFxStatus6 == "True")
+                if (PlayerPrefs.GetString("Sound Status") == "True")
                 {
                     if (GUI.Button(new Rect(SW * 0.5f, SH * 0.85f, SW * 0.05f, SH * 0.05f), soundFxOffText, mySkin.customStyles[0]))
                     {
