@@ -170,8 +170,8 @@ public class MainMenuUI : MonoBehaviour
         LoadMyResources();
         // Worked at 1280x720: the dialog is 640x360 at (320, 360), and the main button is 256x128.
         // mainButtonX is (int)(640 - 256/1.7f), which is 489.
-        mainDialogWidth = Screen.width / 1 / 2;
-        mainDialogheight = Screen.height / 1 / 2;
+        mainDialogWidth = Screen.width / 2;
+        mainDialogheight = Screen.height / 2;
         mainDialogX = Screen.width / 2 - mainDialogWidth / 2;
         mainDialogY = Screen.height - mainDialogheight;
         mainButtonWidth = (int)(mainDialogWidth / 2.5f);
