@@ -199,9 +199,8 @@ public class MainMenuUI : MonoBehaviour
     
     public virtual void  Update ()
     {
-        // Keeps the leaderboard flag up only while the bare menu shows. The single & evaluates
-        // both sides but gives the same result as && on these bools.
-        if (isMainMenu && !isPlay && !isMainMenuHelp & !isQuit) leaderboard = true;
+        // Keeps the leaderboard flag up only while the bare menu shows.
+        if (isMainMenu && !isPlay && !isMainMenuHelp && !isQuit) leaderboard = true;
         // Written every frame. Lead_Board is 1 while the flag is up and 2 otherwise, and OnceOnly
         // is reset to 0 while it is up.
         if (leaderboard)
