@@ -303,7 +303,7 @@ public class MainMenuUI : MonoBehaviour
                 if (GUI.Button(new Rect(SW * 0.67f, SH * 0.65f, SH * 0.42f, SH * 0.085f), texShare, mySkin.customStyles[2])) Application.OpenURL("http://www.facebook.com/sharer.php?u=" + System.Uri.EscapeDataString("http://play.google.com/store/apps/details?id=com.example.sniper.kill.brothers"));
             }
             // Each slot for level N+1 draws its playable style only when levelN == N+1, and it
-            // loads build index N+1. Level 1 is always open and loads index 2. Otherwise style 22
+            // loads build index N+2. Level 1 is always open and loads index 2. Otherwise style 22
             // is drawn as a locked slot, and its empty handler makes presses do nothing.
             if (isPlay && !isMainMenu)
             {
